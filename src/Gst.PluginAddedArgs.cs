@@ -1,0 +1,11 @@
+namespace Gst {
+	public class PluginAddedArgs : GLib.SignalArgs {
+		public Plugin Plugin{
+			get {
+				// The cast throws if the first signal argument is not a Plugin; the first argument
+				// is assumed to be the registered plugin.
+				return (Plugin) Args [0];
+			}
+		}
+	}
+}
