@@ -16,5 +16,13 @@ namespace Gst.Tags {
 			}
 		}
 	}
+
+	[GLib.GType (typeof (Gst.Tags.TagDemuxResultGType))]
+	public enum TagDemuxResult {
+
+		BrokenTag = 0,
+		Again = 1,
+		Ok = 2,
+	}
 }
 #endregion
