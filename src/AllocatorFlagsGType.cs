@@ -22,5 +22,13 @@ namespace Gst {
 			}
 		}
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.AllocatorFlagsGType))]
+	public enum AllocatorFlags {
+
+		CustomAlloc = 16,
+		Last = 1048576,
+	}
 }
 #endregion

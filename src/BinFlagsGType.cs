@@ -17,5 +17,14 @@ namespace Gst {
 			}
 		}
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.BinFlagsGType))]
+	public enum BinFlags {
+
+		NoResync = 16384,
+		StreamsAware = 32768,
+		Last = 524288,
+	}
 }
 #endregion

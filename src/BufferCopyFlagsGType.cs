@@ -19,5 +19,18 @@ namespace Gst {
 			}
 		}
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.BufferCopyFlagsGType))]
+	public enum BufferCopyFlags {
+
+		None = 0,
+		Flags = 1,
+		Timestamps = 2,
+		Meta = 4,
+		Memory = 8,
+		Merge = 16,
+		Deep = 32,
+	}
 }
 #endregion

@@ -17,5 +17,25 @@ namespace Gst {
 			}
 		}
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.BufferFlagsGType))]
+	public enum BufferFlags {
+
+		Live = 16,
+		DecodeOnly = 32,
+		Discont = 64,
+		Resync = 128,
+		Corrupted = 256,
+		Marker = 512,
+		Header = 1024,
+		Gap = 2048,
+		Droppable = 4096,
+		DeltaUnit = 8192,
+		TagMemory = 16384,
+		SyncAfter = 32768,
+		NonDroppable = 65536,
+		Last = 1048576,
+	}
 }
 #endregion

@@ -18,5 +18,14 @@ namespace Gst {
 			}
 		}
 	}
+
+	[GLib.GType (typeof (Gst.BufferingModeGType))]
+	public enum BufferingMode {
+
+		Stream = 0,
+		Download = 1,
+		Timeshift = 2,
+		Live = 3,
+	}
 }
 #endregion

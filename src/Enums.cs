@@ -19,6 +19,25 @@ namespace Gst {
 			}
 		}
 	}
+
+	[GLib.GType (typeof (Gst.StreamErrorGType))]
+	public enum StreamError {
+
+		Failed = 1,
+		TooLazy = 2,
+		NotImplemented = 3,
+		TypeNotFound = 4,
+		WrongType = 5,
+		CodecNotFound = 6,
+		Decode = 7,
+		Encode = 8,
+		Demux = 9,
+		Mux = 10,
+		Format = 11,
+		Decrypt = 12,
+		DecryptNokey = 13,
+		NumErrors = 14,
+	}
 }
 namespace Gst {
 	internal class StreamFlagsGType {
@@ -30,6 +49,16 @@ namespace Gst {
 				return new GLib.GType(gst_stream_flags_get_type());
 			}
 		}
+	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.StreamFlagsGType))]
+	public enum StreamFlags {
+
+		None = 0,
+		Sparse = 1,
+		Select = 2,
+		Unselect = 4,
 	}
 }
 namespace Gst {
@@ -64,6 +93,18 @@ namespace Gst {
 			}
 		}
 	}
+
+	[GLib.GType (typeof (Gst.StreamStatusTypeGType))]
+	public enum StreamStatusType {
+
+		Create = 0,
+		Enter = 1,
+		Leave = 2,
+		Destroy = 3,
+		Start = 8,
+		Pause = 9,
+		Stop = 10,
+	}
 }
 namespace Gst {
 	internal class StreamTypeGType {
@@ -75,6 +116,17 @@ namespace Gst {
 				return new GLib.GType(gst_stream_type_get_type());
 			}
 		}
+	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.StreamTypeGType))]
+	public enum StreamType {
+
+		Unknown = 1,
+		Audio = 2,
+		Video = 4,
+		Container = 8,
+		Text = 16,
 	}
 }
 #endregion

@@ -17,5 +17,17 @@ namespace Gst {
 			}
 		}
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.PluginDependencyFlagsGType))]
+	public enum PluginDependencyFlags {
+
+		None = 0,
+		Recurse = 1,
+		PathsAreDefaultOnly = 2,
+		FileNameIsSuffix = 4,
+		FileNameIsPrefix = 8,
+		PathsAreRelativeToExe = 16,
+	}
 #endregion
 }

@@ -17,5 +17,13 @@ namespace Gst {
 			}
 		}
 	}
+
+	[GLib.GType (typeof (Gst.PluginErrorGType))]
+	public enum PluginError {
+
+		Module = 0,
+		Dependencies = 1,
+		NameMismatch = 2,
+	}
 #endregion
 }

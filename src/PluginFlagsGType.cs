@@ -17,5 +17,13 @@ namespace Gst {
 			}
 		}
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.PluginFlagsGType))]
+	public enum PluginFlags {
+
+		Cached = 16,
+		Blacklisted = 32,
+	}
 #endregion
 }

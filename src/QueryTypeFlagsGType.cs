@@ -20,4 +20,13 @@ namespace Gst {
 		}
 
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.QueryTypeFlagsGType))]
+	public enum QueryTypeFlags {
+
+		Upstream = 1,
+		Downstream = 2,
+		Serialized = 4,
+	}
 }

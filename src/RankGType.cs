@@ -21,4 +21,13 @@ namespace Gst {
 		}
 
 	}
+
+	[GLib.GType (typeof (Gst.RankGType))]
+	public enum Rank {
+
+		None = 0,
+		Marginal = 64,
+		Secondary = 128,
+		Primary = 256,
+	}
 }

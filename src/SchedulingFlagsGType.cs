@@ -21,4 +21,13 @@ namespace Gst {
 		}
 
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.SchedulingFlagsGType))]
+	public enum SchedulingFlags {
+
+		Seekable = 1,
+		Sequential = 2,
+		BandwidthLimited = 4,
+	}
 }

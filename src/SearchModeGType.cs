@@ -18,4 +18,12 @@ namespace Gst {
 		}
 
 	}
+
+	[GLib.GType (typeof (Gst.SearchModeGType))]
+	public enum SearchMode {
+
+		Exact = 0,
+		Before = 1,
+		After = 2,
+	}
 }

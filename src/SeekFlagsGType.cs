@@ -21,4 +21,24 @@ namespace Gst {
 		}
 
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.SeekFlagsGType))]
+	public enum SeekFlags {
+
+		None = 0,
+		Flush = 1,
+		Accurate = 2,
+		KeyUnit = 4,
+		Segment = 8,
+		Trickmode = 16,
+		Skip = 16,
+		SnapBefore = 32,
+		SnapAfter = 64,
+		SnapNearest = 96,
+		TrickmodeKeyUnits = 128,
+		TrickmodeNoAudio = 256,
+		TrickmodeForwardPredicted = 512,
+		InstantRateChange = 1024,
+	}
 }

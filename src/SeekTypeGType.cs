@@ -18,4 +18,12 @@ namespace Gst {
 		}
 
 	}
+
+	[GLib.GType (typeof (Gst.SeekTypeGType))]
+	public enum SeekType {
+
+		None = 0,
+		Set = 1,
+		End = 2,
+	}
 }

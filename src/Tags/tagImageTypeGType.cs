@@ -16,5 +16,30 @@ namespace Gst.Tags {
 			}
 		}
 	}
+
+	[GLib.GType (typeof (Gst.Tags.TagImageTypeGType))]
+	public enum TagImageType {
+
+		None = -1,
+		Undefined = 0,
+		FrontCover = 1,
+		BackCover = 2,
+		LeafletPage = 3,
+		Medium = 4,
+		LeadArtist = 5,
+		Artist = 6,
+		Conductor = 7,
+		BandOrchestra = 8,
+		Composer = 9,
+		Lyricist = 10,
+		RecordingLocation = 11,
+		DuringRecording = 12,
+		DuringPerformance = 13,
+		VideoCapture = 14,
+		Fish = 15,
+		Illustration = 16,
+		BandArtistLogo = 17,
+		PublisherStudioLogo = 18,
+	}
 }
 #endregion

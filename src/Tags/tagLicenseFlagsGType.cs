@@ -16,5 +16,25 @@ namespace Gst.Tags {
 			}
 		}
 	}
+
+	[Flags]
+	[GLib.GType (typeof (Gst.Tags.TagLicenseFlagsGType))]
+	public enum TagLicenseFlags {
+
+		PermitsReproduction = 1,
+		PermitsDistribution = 2,
+		PermitsDerivativeWorks = 4,
+		PermitsSharing = 8,
+		RequiresNotice = 256,
+		RequiresAttribution = 512,
+		RequiresShareAlike = 1024,
+		RequiresSourceCode = 2048,
+		RequiresCopyleft = 4096,
+		RequiresLesserCopyleft = 8192,
+		ProhibitsCommercialUse = 65536,
+		ProhibitsHighIncomeNationUse = 131072,
+		CreativeCommonsLicense = 16777216,
+		FreeSoftwareFoundationLicense = 33554432,
+	}
 }
 #endregion
