@@ -5,7 +5,23 @@ using System.Runtime.InteropServices;
 namespace Gst {
 	public class Buffer : Gst.MiniObject {
 
+		[DllImport("gstreamer-1.0-0.dll", CallingConvention = CallingConvention.Cdecl)]
+		static extern UIntPtr gst_buffer_get_size(IntPtr raw);
+
+		[DllImport("gstreamer-1.0-0.dll", CallingConvention = CallingConvention.Cdecl)]
+		static extern UIntPtr gst_buffer_extract(IntPtr raw, UIntPtr offset, byte[] dest, UIntPtr size);
+
 		public Buffer (IntPtr raw) : base (raw) {}
+
+		/// <summary>
+		/// Copies all the bytes of the buffer's memory.
+		/// </summary>
+		public byte[] Extract ()
+		{
+			byte[] dest = new byte [(ulong) gst_buffer_get_size (Handle)];
+			gst_buffer_extract (Handle, UIntPtr.Zero, dest, (UIntPtr) dest.Length);
+			return dest;
+		}
 	}
 }
 #endregion

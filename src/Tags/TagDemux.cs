@@ -37,13 +37,13 @@ namespace Gst.Tags {
 		/// Must stay Cdecl to match how the native library calls the slot.
 		/// </summary>
 		[UnmanagedFunctionPointer (CallingConvention.Cdecl)]
-		delegate bool IdentifyTagNativeDelegate (IntPtr inst, IntPtr buffer, bool start_tag, uint tag_size);
+		delegate bool IdentifyTagNativeDelegate (IntPtr inst, IntPtr buffer, bool start_tag, out uint tag_size);
 
-		private static bool IdentifyTag_cb (IntPtr inst, IntPtr buffer, bool start_tag, uint tag_size)
+		private static bool IdentifyTag_cb (IntPtr inst, IntPtr buffer, bool start_tag, out uint tag_size)
 		{
 			try {
 				// The buffer wrapper is created with owned set to false.
-				bool __result = (GLib.Object.GetObject(inst, false) as Gst.Tags.TagDemux).OnIdentifyTag (buffer == IntPtr.Zero ? null : (Gst.Buffer) GLib.Opaque.GetOpaque (buffer, typeof (Gst.Buffer), false), start_tag, tag_size);
+				bool __result = (GLib.Object.GetObject(inst, false) as Gst.Tags.TagDemux).OnIdentifyTag (buffer == IntPtr.Zero ? null : (Gst.Buffer) GLib.Opaque.GetOpaque (buffer, typeof (Gst.Buffer), false), start_tag, out tag_size);
 				return __result;
 			} catch (Exception e) {
 				// Exceptions are reported through GLib before being rethrown into the native
@@ -57,12 +57,12 @@ namespace Gst.Tags {
 		/// Overriding this in a subclass hooks OverrideIdentifyTag for that subclass's type.
 		/// </summary>
 		[GLib.DefaultSignalHandler(Type=typeof(Gst.Tags.TagDemux), ConnectionMethod="OverrideIdentifyTag")]
-		protected virtual bool OnIdentifyTag (Gst.Buffer buffer, bool start_tag, uint tag_size)
+		protected virtual bool OnIdentifyTag (Gst.Buffer buffer, bool start_tag, out uint tag_size)
 		{
-			return InternalIdentifyTag (buffer, start_tag, tag_size);
+			return InternalIdentifyTag (buffer, start_tag, out tag_size);
 		}
 
-		private bool InternalIdentifyTag (Gst.Buffer buffer, bool start_tag, uint tag_size)
+		private bool InternalIdentifyTag (Gst.Buffer buffer, bool start_tag, out uint tag_size)
 		{
 			GLib.GType gtype = this.LookupGType();
 			// Uses the threshold type so the call reaches the native implementation rather than
@@ -70,11 +70,12 @@ namespace Gst.Tags {
 			gtype = gtype.GetThresholdType ();
 			unsafe {
 				IntPtr* raw_ptr = (IntPtr*)(((long) gtype.GetClassPtr()) + (long) class_abi.GetFieldOffset("identify_tag"));
-				var del = (IdentifyTagNativeDelegate) Marshal.GetDelegateForFunctionPointer (*raw_ptr, typeof (IdentifyTagNativeDelegate));
+				var del = *raw_ptr == IntPtr.Zero ? null : (IdentifyTagNativeDelegate) Marshal.GetDelegateForFunctionPointer (*raw_ptr, typeof (IdentifyTagNativeDelegate));
 				// An empty slot is treated as "not a tag".
+				tag_size = 0;
 				if (del == null)
 					return false;
-				return del (Handle, buffer == null ? IntPtr.Zero : buffer.Handle, start_tag, tag_size);
+				return del (Handle, buffer == null ? IntPtr.Zero : buffer.Handle, start_tag, out tag_size);
 			}
 		}
 
@@ -101,12 +102,15 @@ namespace Gst.Tags {
 		}
 
 		[UnmanagedFunctionPointer (CallingConvention.Cdecl)]
-		delegate int ParseTagNativeDelegate (IntPtr inst, IntPtr buffer, bool start_tag, uint tag_size, IntPtr tags);
+		delegate int ParseTagNativeDelegate (IntPtr inst, IntPtr buffer, bool start_tag, ref uint tag_size, out IntPtr tags);
 
-		private static int ParseTag_cb (IntPtr inst, IntPtr buffer, bool start_tag, uint tag_size, IntPtr tags)
+		private static int ParseTag_cb (IntPtr inst, IntPtr buffer, bool start_tag, ref uint tag_size, out IntPtr tags)
 		{
 			try {
-				int __result = (int) (GLib.Object.GetObject(inst, false) as Gst.Tags.TagDemux).OnParseTag (buffer == IntPtr.Zero ? null : (Gst.Buffer) GLib.Opaque.GetOpaque (buffer, typeof (Gst.Buffer), false), start_tag, tag_size, tags == IntPtr.Zero ? null : (Gst.TagList) GLib.Opaque.GetOpaque (tags, typeof (Gst.TagList), false));
+				Gst.TagList mytags;
+				int __result = (int) (GLib.Object.GetObject(inst, false) as Gst.Tags.TagDemux).OnParseTag (buffer == IntPtr.Zero ? null : (Gst.Buffer) GLib.Opaque.GetOpaque (buffer, typeof (Gst.Buffer), false), start_tag, ref tag_size, out mytags);
+				// The list is handed to C as an owned reference.
+				tags = mytags == null ? IntPtr.Zero : mytags.OwnedCopy;
 				return __result;
 			} catch (Exception e) {
 				GLib.ExceptionManager.RaiseUnhandledException (e, true);
@@ -115,24 +119,28 @@ namespace Gst.Tags {
 		}
 
 		[GLib.DefaultSignalHandler(Type=typeof(Gst.Tags.TagDemux), ConnectionMethod="OverrideParseTag")]
-		protected virtual Gst.Tags.TagDemuxResult OnParseTag (Gst.Buffer buffer, bool start_tag, uint tag_size, Gst.TagList tags)
+		protected virtual Gst.Tags.TagDemuxResult OnParseTag (Gst.Buffer buffer, bool start_tag, ref uint tag_size, out Gst.TagList tags)
 		{
-			return InternalParseTag (buffer, start_tag, tag_size, tags);
+			return InternalParseTag (buffer, start_tag, ref tag_size, out tags);
 		}
 
-		private Gst.Tags.TagDemuxResult InternalParseTag (Gst.Buffer buffer, bool start_tag, uint tag_size, Gst.TagList tags)
+		private Gst.Tags.TagDemuxResult InternalParseTag (Gst.Buffer buffer, bool start_tag, ref uint tag_size, out Gst.TagList tags)
 		{
 			GLib.GType gtype = this.LookupGType();
 			gtype = gtype.GetThresholdType ();
 			unsafe {
 				IntPtr* raw_ptr = (IntPtr*)(((long) gtype.GetClassPtr()) + (long) class_abi.GetFieldOffset("parse_tag"));
-				var del = (ParseTagNativeDelegate) Marshal.GetDelegateForFunctionPointer (*raw_ptr, typeof (ParseTagNativeDelegate));
+				var del = *raw_ptr == IntPtr.Zero ? null : (ParseTagNativeDelegate) Marshal.GetDelegateForFunctionPointer (*raw_ptr, typeof (ParseTagNativeDelegate));
 				// An empty slot is reported as a broken tag.
+				tags = null;
 				if (del == null)
 					return Gst.Tags.TagDemuxResult.BrokenTag;
 				// The native int is cast straight to the enum, so both sides must keep the same
 				// numbering.
-				return (Gst.Tags.TagDemuxResult) del (Handle, buffer == null ? IntPtr.Zero : buffer.Handle, start_tag, tag_size, tags == null ? IntPtr.Zero : tags.Handle);
+				IntPtr native_tags;
+				var __result = (Gst.Tags.TagDemuxResult) del (Handle, buffer == null ? IntPtr.Zero : buffer.Handle, start_tag, ref tag_size, out native_tags);
+				tags = native_tags == IntPtr.Zero ? null : (Gst.TagList) GLib.Opaque.GetOpaque (native_tags, typeof (Gst.TagList), true);
+				return __result;
 			}
 		}
 
@@ -186,7 +194,7 @@ namespace Gst.Tags {
 			gtype = gtype.GetThresholdType ();
 			unsafe {
 				IntPtr* raw_ptr = (IntPtr*)(((long) gtype.GetClassPtr()) + (long) class_abi.GetFieldOffset("merge_tags"));
-				var del = (MergeTagsNativeDelegate) Marshal.GetDelegateForFunctionPointer (*raw_ptr, typeof (MergeTagsNativeDelegate));
+				var del = *raw_ptr == IntPtr.Zero ? null : (MergeTagsNativeDelegate) Marshal.GetDelegateForFunctionPointer (*raw_ptr, typeof (MergeTagsNativeDelegate));
 				// An empty slot means no merged list.
 				if (del == null)
 					return null;
