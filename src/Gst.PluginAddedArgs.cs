@@ -1,4 +1,6 @@
 namespace Gst {
+	public delegate void PluginAddedHandler(object o, PluginAddedArgs args);
+
 	public class PluginAddedArgs : GLib.SignalArgs {
 		public Plugin Plugin{
 			get {
