@@ -62,6 +62,8 @@ namespace Gst {
 	}
 }
 namespace Gst {
+	public delegate void StreamNotifyHandler(object o, StreamNotifyArgs args);
+
 	public class StreamNotifyArgs : GLib.SignalArgs {
 		public Gst.Stream Object{
 			get {

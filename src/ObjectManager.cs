@@ -17,6 +17,7 @@ namespace GtkSharp.GstreamerSharp {
 			GLib.GType.Register (Gst.Plugin.GType, typeof (Gst.Plugin));
 			GLib.GType.Register (Gst.Registry.GType, typeof (Gst.Registry));
 			GLib.GType.Register (Gst.Stream.GType, typeof (Gst.Stream));
+			GLib.GType.Register (Gst.StreamCollection.GType, typeof (Gst.StreamCollection));
 			GLib.GType.Register (Gst.Tags.TagDemux.GType, typeof (Gst.Tags.TagDemux));
 		}
 	}

@@ -8,6 +8,19 @@ namespace Gst {
 		public Stream (IntPtr raw) : base (raw) {}
 
 		[DllImport("gstreamer-1.0-0.dll", CallingConvention = CallingConvention.Cdecl)]
+		static extern IntPtr gst_stream_new(IntPtr stream_id, IntPtr caps, int type, int flags);
+
+		/// <summary>
+		/// The stream's caps stay unset.
+		/// </summary>
+		public Stream (string stream_id, Gst.StreamType type, Gst.StreamFlags flags) : base (IntPtr.Zero)
+		{
+			IntPtr native_stream_id = GLib.Marshaller.StringToPtrGStrdup (stream_id);
+			Raw = gst_stream_new (native_stream_id, IntPtr.Zero, (int) type, (int) flags);
+			GLib.Marshaller.Free (native_stream_id);
+		}
+
+		[DllImport("gstreamer-1.0-0.dll", CallingConvention = CallingConvention.Cdecl)]
 		static extern IntPtr gst_stream_get_type();
 
 		public static new GLib.GType GType {
