@@ -82,7 +82,8 @@ namespace TagDemuxExample {
 		}
 
 		/// <summary>
-		/// GstTagDemux needs a "sink" pad template (GST_PAD_SINK, GST_PAD_ALWAYS) and metadata.
+		/// GstTagDemux's instance init needs a "sink" pad template (GST_PAD_SINK, GST_PAD_ALWAYS);
+		/// gst_element_register needs the class metadata.
 		/// </summary>
 		public static void AddSinkTemplate (IntPtr klass)
 		{
