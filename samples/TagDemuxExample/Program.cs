@@ -78,7 +78,7 @@ namespace TagDemuxExample {
 
 		public static void Register (string name, Type type)
 		{
-			gst_element_register (IntPtr.Zero, name, 0, ((GLib.GType) type).Val);
+			gst_element_register (IntPtr.Zero, name, (uint) Gst.Rank.None, ((GLib.GType) type).Val);
 		}
 
 		/// <summary>
